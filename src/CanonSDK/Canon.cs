@@ -176,4 +176,44 @@ namespace LorreNix.CanonSDK
         public const uint cdIMG_PROP_ROTATION_ANGLE = 0x08001800; 
         public const uint cdIMG_PROP_LOSSLESS_ROTATION_ANGLE = 0x08008300;
     }
+    /// <summary>
+    /// Calls into the camera SDK's native library.
+    /// </summary>
+    public class cdAPI
+    {
+        [DllImport("CDSDK.dll")] public static extern uint CDStartSDK(ref cdType.cdVersionInfo pVersion, uint Option);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetSDKVersion(ref cdType.cdVersionInfo pVersion);
+        [DllImport("CDSDK.dll")] public static extern uint CDFinishSDK();
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumDeviceReset(uint Kind, ref uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetDeviceCount(uint hEnum, ref uint Count);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumDeviceNext(uint hEnum, ref cdType.cdSourceInfo pSourceInfo);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumDeviceRelease(uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDOpenSource(ref cdType.cdSourceInfo pSourceInfo, ref uint hSource);
+        [DllImport("CDSDK.dll")] public static extern uint CDCloseSource(uint hSource);
+        [DllImport("CDSDK.dll")] public static extern uint CDRegisterEventCallbackFunction(uint hSource, cdType.cdEventCallbackFunction pFunc, uint Context, ref uint hFunc);
+        [DllImport("CDSDK.dll")] public static extern uint CDLockUI(uint hSource);
+        [DllImport("CDSDK.dll")] public static extern uint CDUnlockUI(uint hSource);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumVolumeReset(uint hSource, ref uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumVolumeNext(uint hEnum, ref uint hVolume);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetVolumeInfo(uint hVolume, ref cdType.cdVolumeInfo pInfo);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumVolumeRelease(uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumItemReset(uint hParent, uint Option, ref uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumItemNext(uint hEnum, ref uint hItem);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumItemRelease(uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetItemInfo(uint hItem, ref cdType.cdItemInfo pInfo);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumImageItemReset(uint hDir, uint Depth, uint Option, ref uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetImageItemCount(uint hEnum, ref uint Count);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumImageItemNext(uint hEnum, ref uint hItem);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumImageItemRelease(uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDOpenImage(uint hItem);
+        [DllImport("CDSDK.dll")] public static extern uint CDCloseImage(uint hItem);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetPicture(uint hItem, ref uint hStream);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetMovie(uint hItem, ref uint hStream);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetSound(uint hItem, ref uint hStream);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetImageData(uint hStream, ref cdType.cdStgMedium pStgMedium, cdType.cdProgressCallbackFunction pCallback, uint Context, uint Option);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumImageItemPropertyReset(uint hItem, ref uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDGetImageItemProperty(uint hItem, uint PropID, ref uint Type, ref uint pData);
+        [DllImport("CDSDK.dll")] public static extern uint CDEnumImageItemPropertyRelease(uint hEnum);
+        [DllImport("CDSDK.dll")] public static extern uint CDDeleteImage(uint hDir, uint hItem);
+    }
 }

@@ -1236,7 +1236,7 @@ namespace LorreNix.GetCanon {
             VersionInfo.Size = (ushort)Marshal.SizeOf(VersionInfo);
 
             err = cdAPI.CDStartSDK(ref VersionInfo, 0);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDStartSDK", err);
                 return false;
             }
@@ -1244,7 +1244,7 @@ namespace LorreNix.GetCanon {
             cdType.cdVersionInfo SdkInfo = new cdType.cdVersionInfo();
             SdkInfo.Size = 40;
             err = cdAPI.CDGetSDKVersion(ref SdkInfo);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDGetSDKVersion", err);
                 return false;
             }
@@ -1256,7 +1256,7 @@ namespace LorreNix.GetCanon {
         // Release SDK
         public bool FinishSDK() {
             uint err = cdAPI.CDFinishSDK();
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDFinishSDK", err);
                 return false;
             }
@@ -1281,14 +1281,14 @@ namespace LorreNix.GetCanon {
             this.cmxConnectCamera.Items.Clear();
 
             err = cdAPI.CDEnumDeviceReset(1, ref hEnum);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumDeviceReset", err);
                 this.btnConnect.Text = lang.GetString(3); //"Error finding camera!";
                 return false;
             }
 
             err = cdAPI.CDGetDeviceCount(hEnum, ref devCount);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDGetDeviceCount", err);
                 this.btnConnect.Text = lang.GetString(3); //"Error finding camera!";
                 return false;
@@ -1299,7 +1299,7 @@ namespace LorreNix.GetCanon {
             // whatever the combo box shows.
             for(int devIndex = 0; devIndex < ((int)(UInt32)devCount); devIndex++) {
                 err = cdAPI.CDEnumDeviceNext(hEnum, ref sourceInfo);
-                if(err == cdErr.CD_OK) {
+                if(err == cdError.cdOK) {
                     if(devIndex == 0)
                         this.pSourceInfo = sourceInfo;
 
@@ -1326,7 +1326,7 @@ namespace LorreNix.GetCanon {
             if(hEnum != 0) {
                 err = cdAPI.CDEnumDeviceRelease(hEnum);
                 hEnum = 0;
-                if(err != cdErr.CD_OK) {
+                if(err != cdError.cdOK) {
                     HandleError("CDEnumDeviceRelease", err);
                     this.btnConnect.Text = btnConnectText;
                     return false;
@@ -1371,7 +1371,7 @@ namespace LorreNix.GetCanon {
         private bool ConnectToCamera() {
             // Open camera source
             uint err = cdAPI.CDOpenSource(ref pSourceInfo, ref hSource);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDOpenSource", err);
                 return false;
             }
@@ -1382,7 +1382,7 @@ namespace LorreNix.GetCanon {
 
             // A CDLockUI failure is only logged, and the connection still counts as made.
             err = cdAPI.CDLockUI(hSource);
-            if(err != cdErr.CD_OK)
+            if(err != cdError.cdOK)
                 HandleError("CDLockUI", err);
 
             ShowMessage("Connected.");
@@ -1392,11 +1392,11 @@ namespace LorreNix.GetCanon {
         // Unlock UI and close camera source
         private bool DisconnectFromCamera() {
             uint err = cdAPI.CDUnlockUI(hSource);
-            if(err != cdErr.CD_OK)
+            if(err != cdError.cdOK)
                 HandleError("CDUnlockUI", err);
 
             err = cdAPI.CDCloseSource(hSource);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDCloseSource", err);
                 return false;
             }
@@ -1451,7 +1451,7 @@ namespace LorreNix.GetCanon {
             // This runs from the SDK's event callback. It only records the event ID, and the
             // form's two-second timer acts on it later, so no UI work happens inside the callback.
             m_EventID = EventID;
-            return cdErr.CD_OK;
+            return cdError.cdOK;
         }
 
         // Camera disconnect detection
@@ -1480,22 +1480,22 @@ namespace LorreNix.GetCanon {
         #endregion
 
         private bool Prepare(ref uint hEnumImage, ref uint ImageNum, ref uint hItem) {
-            uint err = cdErr.CD_OK;
+            uint err = cdError.cdOK;
             uint hEnumVolume = 0;
             uint hVolume = 0;
             cdType.cdVolumeInfo VolumeInfo = new cdType.cdVolumeInfo();
 
             // Enumerate volume
             cdAPI.CDEnumVolumeReset(this.hSource, ref hEnumVolume);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumVolumeReset", err);
                 return false;
             }
 
             // Identify camera's volume handle
-            while(cdAPI.CDEnumVolumeNext(hEnumVolume, ref hVolume) == cdErr.CD_OK) {
+            while(cdAPI.CDEnumVolumeNext(hEnumVolume, ref hVolume) == cdError.cdOK) {
                 err = cdAPI.CDGetVolumeInfo(hVolume, ref VolumeInfo);
-                if(err != cdErr.CD_OK) {
+                if(err != cdError.cdOK) {
                     HandleError("CDGetVolumeInfo", err);
                     return false;
                 }
@@ -1503,7 +1503,7 @@ namespace LorreNix.GetCanon {
                 // Check total space
                 if(VolumeInfo.TotalSpace != 0) {
                     err = this.FindDCIMFolder(hVolume, ref hItem);
-                    if(err != cdErr.CD_OK) {
+                    if(err != cdError.cdOK) {
                         HandleError("FindDCIMFolder", err);
                         return false;
                     }
@@ -1512,7 +1512,7 @@ namespace LorreNix.GetCanon {
 
             cdAPI.CDEnumVolumeRelease(hEnumVolume);
             hEnumVolume = 0;
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumVolumeRelease", err);
                 return false;
             }
@@ -1526,13 +1526,13 @@ namespace LorreNix.GetCanon {
 
             // Enumerate image items in DCIM
             err = cdAPI.CDEnumImageItemReset(hItem, 2, 0x10000, ref hEnumImage);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumItemReset", err);
                 return false;
             }
 
             err = cdAPI.CDGetImageItemCount(hEnumImage, ref ImageNum);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumItemReset", err);
                 return false;
             }
@@ -1652,9 +1652,9 @@ namespace LorreNix.GetCanon {
             if(ImageNum == 0)
                 return 0;
 
-            while(cdAPI.CDEnumImageItemNext(hEnumImage, ref hItemEnum) == cdErr.CD_OK) {
+            while(cdAPI.CDEnumImageItemNext(hEnumImage, ref hItemEnum) == cdError.cdOK) {
                 err = cdAPI.CDGetItemInfo(hItemEnum, ref itemInfo);
-                if(err != cdErr.CD_OK) {
+                if(err != cdError.cdOK) {
                     HandleError("CDEnumItemReset", err);
                     return -2;
                 }
@@ -1673,20 +1673,20 @@ namespace LorreNix.GetCanon {
                 if(itemInfo.Type == 2) {
                     // Open the item
                     err = cdAPI.CDOpenImage(hItemEnum);
-                    if(err != cdErr.CD_OK) {
+                    if(err != cdError.cdOK) {
                         HandleError("CDOpenImage", err);
                         return -3;
                     }
 
                     // Get picture data
                     err = cdAPI.CDGetPicture(hItemEnum, ref hStream);
-                    if(err != cdErr.CD_OK) {
+                    if(err != cdError.cdOK) {
                         // When CDGetPicture returns this code, the same item is fetched through
                         // CDGetMovie instead. Any other failure ends the whole transfer.
                         if(err == 0x0C0000F2u) {
                             // Get movie data
                             err = cdAPI.CDGetMovie(hItemEnum, ref hStream);
-                            if(err != cdErr.CD_OK) {
+                            if(err != cdError.cdOK) {
                                 HandleError("CDGetMovie", err);
                                 return -4;
                             }
@@ -1718,7 +1718,7 @@ namespace LorreNix.GetCanon {
                         StgMedium.Type = 0;
                         StgMedium.u.lpszFileName = Path.Combine(_sDestinationPath, itemInfo.Name);
                         err = cdAPI.CDGetImageData(hStream, ref StgMedium, _callback, 0, 3);
-                        if(err != cdErr.CD_OK) {
+                        if(err != cdError.cdOK) {
                             HandleError("CDGetImageData", err);
                             return -5;
                         }
@@ -1729,7 +1729,7 @@ namespace LorreNix.GetCanon {
 
                         if(itemInfo.numSound > 0) {
                             err = cdAPI.CDGetSound(hItemEnum, ref hStream);
-                            if(err != cdErr.CD_OK)
+                            if(err != cdError.cdOK)
                                 HandleError("CDGetSound", err);
                             else {
                                 // Transfer audio data to destination folder
@@ -1738,7 +1738,7 @@ namespace LorreNix.GetCanon {
                                 // to the item. For example, IMG_0001.JPG gets IMG_0001.WAV.
                                 StgMedium.u.lpszFileName = Path.ChangeExtension(Path.Combine(_sDestinationPath, itemInfo.Name), ".WAV");
                                 err = cdAPI.CDGetImageData(hStream, ref StgMedium, _callback, 0, 3);
-                                if(err != cdErr.CD_OK) {
+                                if(err != cdError.cdOK) {
                                     HandleError("CDGetImageData", err);
                                     return -5;
                                 }
@@ -1783,7 +1783,7 @@ namespace LorreNix.GetCanon {
 
                     // Close the item
                     err = cdAPI.CDCloseImage(hItemEnum);
-                    if(err != cdErr.CD_OK) {
+                    if(err != cdError.cdOK) {
                         HandleError("CDCloseImage", err);
                         return -6;
                     }
@@ -1803,7 +1803,7 @@ namespace LorreNix.GetCanon {
 
             // Release enumeration
             err = cdAPI.CDEnumImageItemRelease(hEnumImage);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumImageItemRelease", err);
                 return -7;
             }
@@ -1814,7 +1814,7 @@ namespace LorreNix.GetCanon {
 
         // Search for DCIM folder on camera memory card
         private uint FindDCIMFolder(uint hVolume, ref uint hRetItem) {
-            uint err = cdErr.CD_OK;
+            uint err = cdError.cdOK;
             uint hEnum = 0;
             uint hItem = 0;
             cdType.cdItemInfo ItemInfo = new cdType.cdItemInfo();
@@ -1823,15 +1823,15 @@ namespace LorreNix.GetCanon {
 
             // Enumerate items in the camera volume
             err = cdAPI.CDEnumItemReset(hVolume, 1, ref hEnum);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumItemReset", err);
                 return err;
             }
 
             // Identify camera's DCIM folder handle
-            while(cdAPI.CDEnumItemNext(hEnum, ref hItem) == cdErr.CD_OK) {
+            while(cdAPI.CDEnumItemNext(hEnum, ref hItem) == cdError.cdOK) {
                 err = cdAPI.CDGetItemInfo(hItem, ref ItemInfo);
-                if(err != cdErr.CD_OK) {
+                if(err != cdError.cdOK) {
                     HandleError("CDGetItemInfo", err);
                     return err;
                 }
@@ -1845,12 +1845,12 @@ namespace LorreNix.GetCanon {
 
             // Release enumeration
             err = cdAPI.CDEnumItemRelease(hEnum);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumItemRelease", err);
                 return err;
             }
 
-            return cdErr.CD_OK;
+            return cdError.cdOK;
         }
 
         // Determine processing status of CDGetImageData function
@@ -1882,7 +1882,7 @@ namespace LorreNix.GetCanon {
         }
 
         private bool Delete() {
-            uint err = cdErr.CD_OK;
+            uint err = cdError.cdOK;
             uint hEnumImage = 0;
             uint ImageNum = 0;
             uint hRoot = 0;
@@ -1914,9 +1914,9 @@ namespace LorreNix.GetCanon {
             }
 
             // Delete images, but not folders
-            while(cdAPI.CDEnumImageItemNext(hEnumImage, ref hItem) == cdErr.CD_OK) {
+            while(cdAPI.CDEnumImageItemNext(hEnumImage, ref hItem) == cdError.cdOK) {
                 err = cdAPI.CDGetItemInfo(hItem, ref ItemInfo);
-                if(err != cdErr.CD_OK) {
+                if(err != cdError.cdOK) {
                     HandleError("CDEnumItemReset", err);
                     return false;
                 }
@@ -1935,7 +1935,7 @@ namespace LorreNix.GetCanon {
                     Application.DoEvents();
                     Thread.Sleep(new TimeSpan(0, 0, 0, 0, 1));
 
-                    if(err != cdErr.CD_OK) {
+                    if(err != cdError.cdOK) {
                         HandleError("CDDeleteImage", err);
                         if(err == 0x0C000009u)
                             MessageBox.Show(lang.GetString(25), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning); //'Folder is locked. Close any open programs that might be using this folder.'
@@ -1959,7 +1959,7 @@ namespace LorreNix.GetCanon {
 
             // Release enumeration
             err = cdAPI.CDEnumImageItemRelease(hEnumImage);
-            if(err != cdErr.CD_OK) {
+            if(err != cdError.cdOK) {
                 HandleError("CDEnumImageItemRelease", err);
                 return false;
             }

@@ -1,0 +1,5 @@
+using System.Reflection;
+
+[assembly: AssemblyTitle("GetCanon")]
+[assembly: AssemblyProduct("GetCanon")]
+[assembly: AssemblyVersion("1.0.0.0")]
