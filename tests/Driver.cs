@@ -30,6 +30,11 @@ namespace LorreNix.GetCanon.Tests {
             Get<Button>(name).PerformClick();
         }
 
+        // A user's click on a check box, which ticks or clears it
+        public void Check(string name) {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<CheckBox>(name), new object[] { EventArgs.Empty });
+        }
+
         // What the window manager does when the window first comes to the front
         public void Activate() {
             typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { EventArgs.Empty });
