@@ -42,9 +42,9 @@ namespace LorreNix.GetCanon.Tests {
 
         private void Answer(object sender, EventArgs e) {
             foreach(Form f in Application.OpenForms)
-                if(f.GetType().Name == "MessageBoxForm" && f.Visible) {
+                if(f != Form && f.Modal && f.Visible) {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Messages.Add((string)text.GetValue(f));
+                    Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                     f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
                     return;
                 }
