@@ -2,8 +2,10 @@ namespace LorreNix.GetCanon.Tests {
     using NUnit.Framework;
     using System;
     using System.ComponentModel;
+    using System.Globalization;
     using System.IO;
     using System.Reflection;
+    using System.Threading;
     using System.Windows.Forms;
 
     [TestFixture]
@@ -64,6 +66,30 @@ namespace LorreNix.GetCanon.Tests {
                 validating.Invoke(txt, new object[] { e });
                 Assert.IsTrue(e.Cancel);
                 Assert.AreEqual(new string[] { "Invalid destination path!" }, d.Messages.ToArray());
+            }
+        }
+
+        [Test]
+        public void ChosenLanguageIsAnnouncedInItAndUsedAfterRestart() {
+            using(Driver d = new Driver()) {
+                ComboBox cmx = d.Get<ComboBox>("cmxLanguage");
+                cmx.SelectedIndex = 4;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cmx, new object[] { EventArgs.Empty });
+                Assert.AreEqual(new string[] { "Die neue Sprache wird nach einem Neustart wirksam!" }, d.Messages.ToArray());
+                d.Click("btnSettingsSave");
+            }
+
+            CultureInfo ui = Thread.CurrentThread.CurrentUICulture;
+            Languages.SetCurrentCulture(Settings.LoadFromFile());
+            try {
+                using(Driver d = new Driver()) {
+                    Assert.AreEqual("Sch&ließen", d.Get<Button>("btnClose").Text);
+                    Assert.AreEqual("Standard", d.Get<ComboBox>("cmxLanguage").Items[0]);
+                    d.Activate();
+                    Assert.AreEqual("Keine Kamera gefunden...", d.Get<ComboBox>("cmxConnectCamera").Text);
+                }
+            } finally {
+                Thread.CurrentThread.CurrentUICulture = ui;
             }
         }
     }

@@ -44,7 +44,7 @@ namespace LorreNix.GetCanon.Tests {
 
         [Test]
         public void RegionIsDroppedAndMissingTextFallsBackToEnglish() {
-            Assert.AreEqual("Default", lang.GetString(36, "en-GB"));
+            Assert.AreEqual("Standard", lang.GetString(36, "de-AT"));
             Assert.AreEqual("Default", lang.GetString(36, "xx-YY"));
         }
 
