@@ -12,6 +12,7 @@ namespace LorreNix.GetCanon.Tests {
         public MainForm Form;
         public List<string> Messages = new List<string>();
         public Queue<DialogResult> Answers = new Queue<DialogResult>();
+        public Form LastDialog;
         private Timer timer = new Timer();
 
         public Driver() {
@@ -45,6 +46,7 @@ namespace LorreNix.GetCanon.Tests {
                 if(f != Form && f.Modal && f.Visible) {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    LastDialog = f;
                     f.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
                     return;
                 }

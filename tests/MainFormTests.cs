@@ -92,5 +92,14 @@ namespace LorreNix.GetCanon.Tests {
                 Thread.CurrentThread.CurrentUICulture = ui;
             }
         }
+
+        [Test]
+        public void AboutShowsTheNameAndVersion() {
+            using(Driver d = new Driver()) {
+                d.Click("btnAbout");
+                Assert.AreEqual(new string[] { "About" }, d.Messages.ToArray());
+                Assert.AreEqual("GetCanon v1.0", d.LastDialog.Controls["lblProduct"].Text);
+            }
+        }
     }
 }
