@@ -1,8 +1,10 @@
 namespace LorreNix.GetCanon.Tests {
+    using LorreNix.CanonSDK;
     using NUnit.Framework;
     using System;
     using System.Drawing;
     using System.IO;
+    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     [TestFixture]
@@ -61,6 +63,7 @@ namespace LorreNix.GetCanon.Tests {
         public void ConnectShowsTheCameraAndConnectAgainDisconnects() {
             using(Driver d = Connected()) {
                 Assert.AreEqual("Connected to PowerShot.", d.Form.statusBar.Panels[0].Text);
+                Assert.AreEqual(Marshal.SizeOf(typeof(cdType.cdPortDescripWIA)), Marshal.SizeOf(typeof(cdType.cdPortDescriptionUnion)));
                 Assert.IsTrue(d.Get<Button>("btnTransfer").Enabled);
                 d.Click("btnConnect");
                 Assert.AreEqual("No camera connected.", d.Form.statusBar.Panels[0].Text);

@@ -92,11 +92,12 @@ namespace LorreNix.CanonSDK
 			public string szLaunchedDeviceName;
 		}
 
+        [StructLayout(LayoutKind.Explicit)]
         public struct cdPortDescriptionUnion
         {
-			public cdPortDescripSTI STI;
-            public cdPortDescripWIA WIA;
-			public cdPortDescripRsrvd rsrvd;
+			[FieldOffset(0)] public cdPortDescripSTI STI;
+            [FieldOffset(0)] public cdPortDescripWIA WIA;
+			[FieldOffset(0)] public cdPortDescripRsrvd rsrvd;
         }
 
 		public delegate void cdProgressCallbackFunction(uint Progress,ushort cdProgressStatus, uint Context);

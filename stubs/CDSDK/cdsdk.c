@@ -35,9 +35,11 @@ typedef struct {
     uint32_t SourceType, rsrvd;
     char Name[64], NameInOS[64];
     uint32_t PortType;
-    struct { uint32_t DataType; uint16_t DeviceInternalName[128]; } STI;
-    struct { uint32_t DataType; char szLaunchedDeviceName[512]; } WIA;
-    struct { uint32_t ModelID; char szLaunchedDeviceName[76]; } rsrvd2;
+    union {
+        struct { uint32_t DataType; uint16_t DeviceInternalName[128]; } STI;
+        struct { uint32_t DataType; char szLaunchedDeviceName[512]; } WIA;
+        struct { uint32_t ModelID; char szLaunchedDeviceName[76]; } rsrvd;
+    } u;
 } cdSourceInfo;
 typedef struct { uint16_t HWtype; int32_t isRemoveable; uint64_t TotalSpace, FreeSpace; char Name[64]; } cdVolumeInfo;
 typedef struct {
