@@ -80,6 +80,11 @@ namespace LorreNix.GetCanon.Tests {
                 Assert.AreEqual("Transferred 2 images.", d.Get<Label>("lblTransferStatus").Text);
                 Assert.AreEqual(2, d.Get<ProgressBar>("pbTransfer").Value);
                 Assert.IsEmpty(d.Messages);
+
+                d.Get<TextBox>("txtDestination").Text = Path.Combine(destination, "2020-05-17/IMG_0001.JPG/sub");
+                d.Click("btnTransfer");
+                Assert.AreEqual(new string[] { "Invalid destination!" }, d.Messages.ToArray());
+                Assert.IsTrue(d.Get<Button>("btnClose").Enabled);
             }
         }
 
@@ -118,6 +123,10 @@ namespace LorreNix.GetCanon.Tests {
         public void RotatedPictureGetsAnUprightCopy() {
             Driver.WriteJpeg(Path.Combine(photos, "IMG_0003.JPG"), 64, 32, 6);
             File.SetLastWriteTimeUtc(Path.Combine(photos, "IMG_0003.JPG"), taken);
+            Driver.WriteJpeg(Path.Combine(photos, "IMG_0004.JPG"), 64, 32, 6);
+            using(FileStream damaged = File.OpenWrite(Path.Combine(photos, "IMG_0004.JPG")))
+                damaged.SetLength(38);
+            File.SetLastWriteTimeUtc(Path.Combine(photos, "IMG_0004.JPG"), taken);
             using(Driver d = Connected())
                 d.Click("btnTransfer");
 
@@ -126,6 +135,7 @@ namespace LorreNix.GetCanon.Tests {
                 Assert.AreEqual(new Size(32, 64), img.Size);
             Assert.IsFalse(File.Exists(Path.Combine(destination, "2020-05-17/IMG_0003.JPG")));
             Assert.IsTrue(File.Exists(Path.Combine(destination, "2020-05-17/IMG_0001.JPG")));
+            Assert.IsTrue(File.Exists(Path.Combine(destination, "2020-05-17/IMG_0004.JPG")));
         }
 
         [Test]

@@ -75,22 +75,9 @@ namespace LorreNix.GetCanon.Tests {
         [Test]
         public void CrashReportIsSentWhenTheUserAgrees() {
             StartService("1.0");
-            string underFile = Path.Combine(Driver.TempFolder(), "file");
-            File.WriteAllText(underFile, "");
-            Settings sett = new Settings();
-            sett.Destination = Path.Combine(underFile, "photos");
-            sett.SaveToFile();
-            Environment.SetEnvironmentVariable("CDSDK_CAMERA", Driver.TempFolder());
             using(Driver d = new Driver()) {
-                d.Activate();
-                Exception crash = null;
-                try {
-                    d.Click("btnTransfer");
-                } catch(Exception ex) {
-                    crash = ex;
-                }
                 d.Answers.Enqueue(DialogResult.Yes);
-                Program.Application_ThreadException(null, new ThreadExceptionEventArgs(crash));
+                Program.Application_ThreadException(null, new ThreadExceptionEventArgs(new IOException("The disk is full.")));
             }
             string[] sent = Directory.GetFiles(reports);
             Assert.AreEqual(1, sent.Length);

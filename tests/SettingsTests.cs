@@ -49,6 +49,17 @@ namespace LorreNix.GetCanon.Tests {
         }
 
         [Test]
+        public void WindowsCodesAndIndexesGiveTheLanguageAndItsIndex() {
+            Settings sett = new Settings();
+            sett.Language = 1038;
+            Assert.AreEqual("hu", Languages.GetCurrentCulture(sett));
+            Assert.AreEqual(8, sett.Language);
+            sett.Language = 9;
+            Assert.AreEqual("pt", Languages.GetCurrentCulture(sett));
+            Assert.AreEqual(9, sett.Language);
+        }
+
+        [Test]
         public void UnknownIdSaysTheFileIsCorrupt() {
             Assert.AreEqual("Language file is corrupt!", lang.GetString(999, "en"));
         }

@@ -18,9 +18,8 @@ namespace LorreNix.GetCanon
 		public Languages()
 		{
 			Assembly assembly = Assembly.GetExecutingAssembly();
-			Stream rdr = assembly.GetManifestResourceStream("LorreNix.GetCanon.Languages.xml");
-
-			ds.ReadXml(rdr);
+			using (Stream rdr = assembly.GetManifestResourceStream("LorreNix.GetCanon.Languages.xml"))
+				ds.ReadXml(rdr);
 		}
 
 		public string GetString(int _iID)
@@ -122,13 +121,13 @@ namespace LorreNix.GetCanon
 				case 8:		// hu
 				case 1038:	// hu
 					sCulture = "hu";
-					_sett.Language = 7;
+					_sett.Language = 8;
 					break;
 				case 9:		// pt
 				case 2070:	// pt
 				case 1046:	// pt-BR
 					sCulture = "pt";
-					_sett.Language = 7;
+					_sett.Language = 9;
 					break;
 				default:
 				case 1:		// en

@@ -1284,6 +1284,9 @@ namespace LorreNix.GetCanon {
             if(err != cdError.cdOK) {
                 HandleError("CDEnumDeviceReset", err);
                 this.btnConnect.Text = lang.GetString(3); //"Error finding camera!";
+                this.btnConnect.Enabled = true;
+                this.bError = true;
+                this.Cursor = Cursors.Default;
                 return false;
             }
 
@@ -1291,6 +1294,9 @@ namespace LorreNix.GetCanon {
             if(err != cdError.cdOK) {
                 HandleError("CDGetDeviceCount", err);
                 this.btnConnect.Text = lang.GetString(3); //"Error finding camera!";
+                this.btnConnect.Enabled = true;
+                this.bError = true;
+                this.Cursor = Cursors.Default;
                 return false;
             }
 
@@ -1486,7 +1492,7 @@ namespace LorreNix.GetCanon {
             cdType.cdVolumeInfo VolumeInfo = new cdType.cdVolumeInfo();
 
             // Enumerate volume
-            cdAPI.CDEnumVolumeReset(this.hSource, ref hEnumVolume);
+            err = cdAPI.CDEnumVolumeReset(this.hSource, ref hEnumVolume);
             if(err != cdError.cdOK) {
                 HandleError("CDEnumVolumeReset", err);
                 return false;
@@ -1510,7 +1516,7 @@ namespace LorreNix.GetCanon {
                 }
             }
 
-            cdAPI.CDEnumVolumeRelease(hEnumVolume);
+            err = cdAPI.CDEnumVolumeRelease(hEnumVolume);
             hEnumVolume = 0;
             if(err != cdError.cdOK) {
                 HandleError("CDEnumVolumeRelease", err);
@@ -1567,9 +1573,12 @@ namespace LorreNix.GetCanon {
             btnDeleteAll.Enabled = false;
             btnClose.Enabled = false;
 
-            // Create dir if doesn't exists
-            if(!Directory.Exists(txtDestination.Text))
-                Directory.CreateDirectory(txtDestination.Text);
+            // Create dir if doesn't exists; a path that can't be created is refused below
+            try {
+                if(!Directory.Exists(txtDestination.Text))
+                    Directory.CreateDirectory(txtDestination.Text);
+            } catch {
+            }
 
             if(Directory.Exists(txtDestination.Text)) {
                 // Transfer to destination
@@ -1580,7 +1589,7 @@ namespace LorreNix.GetCanon {
                     MessageBox.Show(lang.GetString(12), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning); //'No images in camera.'
 
                 // Error
-                if(iTransferred < -1)
+                if(iTransferred < 0)
                     MessageBox.Show(lang.GetString(13), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error); //'Error transferring images
             } else
                 MessageBox.Show(lang.GetString(14), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error); // 'Invalid destination'
@@ -1720,6 +1729,8 @@ namespace LorreNix.GetCanon {
                         err = cdAPI.CDGetImageData(hStream, ref StgMedium, _callback, 0, 3);
                         if(err != cdError.cdOK) {
                             HandleError("CDGetImageData", err);
+                            cdAPI.CDCloseImage(hItemEnum);
+                            cdAPI.CDEnumImageItemRelease(hEnumImage);
                             return -5;
                         }
 
@@ -1740,6 +1751,8 @@ namespace LorreNix.GetCanon {
                                 err = cdAPI.CDGetImageData(hStream, ref StgMedium, _callback, 0, 3);
                                 if(err != cdError.cdOK) {
                                     HandleError("CDGetImageData", err);
+                                    cdAPI.CDCloseImage(hItemEnum);
+                                    cdAPI.CDEnumImageItemRelease(hEnumImage);
                                     return -5;
                                 }
                             }
@@ -1759,9 +1772,9 @@ namespace LorreNix.GetCanon {
                             // The rotated copy gets "_R" before the extension. For example,
                             // IMG_0001.JPG becomes IMG_0001_R.JPG, so it never overwrites its
                             // source.
-                            RotateImage(Path.Combine(_sDestinationPath, itemInfo.Name), Path.Combine(_sDestinationPath, Path.GetFileNameWithoutExtension(itemInfo.Name) + "_R" + Path.GetExtension(itemInfo.Name)), (int)Convert.ToInt16(_pData));
+                            bool bRotated = RotateImage(Path.Combine(_sDestinationPath, itemInfo.Name), Path.Combine(_sDestinationPath, Path.GetFileNameWithoutExtension(itemInfo.Name) + "_R" + Path.GetExtension(itemInfo.Name)), (int)Convert.ToInt16(_pData));
 
-                            if(chkDeleteOriginalAfterRotate.Checked) {
+                            if(bRotated && chkDeleteOriginalAfterRotate.Checked) {
                                 // Delete un-rotated image
                                 try {
                                     // This deletes the local copied original, not anything on the
@@ -1918,6 +1931,11 @@ namespace LorreNix.GetCanon {
                 err = cdAPI.CDGetItemInfo(hItem, ref ItemInfo);
                 if(err != cdError.cdOK) {
                     HandleError("CDEnumItemReset", err);
+                    btnConnect.Enabled = true;
+                    btnTransfer.Enabled = true;
+                    btnDeleteAll.Enabled = true;
+                    btnCancel.Enabled = false;
+                    bDoingSomething = false;
                     return false;
                 }
 
@@ -1942,8 +1960,14 @@ namespace LorreNix.GetCanon {
 
                         // This error code ends the deletion at once. Other errors are logged and
                         // the loop moves on to the next item.
-                        if(err == 0x60u)
+                        if(err == 0x60u) {
+                            btnConnect.Enabled = true;
+                            btnTransfer.Enabled = true;
+                            btnDeleteAll.Enabled = true;
+                            btnCancel.Enabled = false;
+                            bDoingSomething = false;
                             return false;
+                        }
                     }
                 }
 
@@ -1989,7 +2013,8 @@ namespace LorreNix.GetCanon {
         }
 
         #region External processes
-        private void RotateImage(string _sFileNameIn, string _sFileNameOut, int _iDegrees) {
+        private bool RotateImage(string _sFileNameIn, string _sFileNameOut, int _iDegrees) {
+            bool bRotated = false;
             lblTransferImageStatus.Text = lang.GetString(28); // 'Rotating image...';
 
             // Generate image rotation command
@@ -2007,6 +2032,7 @@ namespace LorreNix.GetCanon {
                 p1.Start();
                 // Wait for exiting external process
                 p1.WaitForExit();
+                bRotated = p1.ExitCode == 0;
             } catch {
                 MessageBox.Show(lang.GetString(29), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error); // "'jpegtran.exe' not found..."
             }
@@ -2024,6 +2050,8 @@ namespace LorreNix.GetCanon {
             } catch {
                 MessageBox.Show(lang.GetString(29), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error); // "'jpegtran.exe' not found..."
             }
+
+            return bRotated;
         }
 
         // Show destination folder
