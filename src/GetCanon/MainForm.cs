@@ -1465,7 +1465,7 @@ namespace LorreNix.GetCanon {
             // Any bit inside this mask counts as a device-removal event. The event ID is cleared
             // first so one removal is handled once, even though the message box below keeps the
             // timer running.
-            if((m_EventID & 0x000F0000u) > 0) {
+            if((m_EventID & cdEvent.cdEVENT_SEVERITY_MASK) > 0) {
                 m_EventID = 0;
 
                 // Unexpected device disconnect
@@ -1531,7 +1531,7 @@ namespace LorreNix.GetCanon {
             }
 
             // Enumerate image items in DCIM
-            err = cdAPI.CDEnumImageItemReset(hItem, 2, 0x10000, ref hEnumImage);
+            err = cdAPI.CDEnumImageItemReset(hItem, 2, cdType.cdENUM_ALL_ITEM, ref hEnumImage);
             if(err != cdError.cdOK) {
                 HandleError("CDEnumItemReset", err);
                 return false;
@@ -1679,7 +1679,7 @@ namespace LorreNix.GetCanon {
                     lblTransferStatus.Text = string.Format(lang.GetString(19), iknt.ToString(), ImageNum.ToString()); //'Transferring image ' + FormatIZ(iknt.ToString(),3) + ' of ' + ImageNum.ToString() + '.';
 
                 // Image item
-                if(itemInfo.Type == 2) {
+                if(itemInfo.Type == cdType.cdITEM_TYPE_IMAGE_ITEM) {
                     // Open the item
                     err = cdAPI.CDOpenImage(hItemEnum);
                     if(err != cdError.cdOK) {
@@ -1692,7 +1692,7 @@ namespace LorreNix.GetCanon {
                     if(err != cdError.cdOK) {
                         // When CDGetPicture returns this code, the same item is fetched through
                         // CDGetMovie instead. Any other failure ends the whole transfer.
-                        if(err == 0x0C0000F2u) {
+                        if(err == cdError.cdHANDLE_NOT_FOUND) {
                             // Get movie data
                             err = cdAPI.CDGetMovie(hItemEnum, ref hStream);
                             if(err != cdError.cdOK) {
@@ -1724,7 +1724,7 @@ namespace LorreNix.GetCanon {
                     // history
                     if(!chkTransferOnlyNew.Checked || this.alHistory.IndexOf(itemInfo.Name) == -1) {
                         // Transfer data to destination folder
-                        StgMedium.Type = 0;
+                        StgMedium.Type = cdType.cdMEMTYPE_FILE;
                         StgMedium.u.lpszFileName = Path.Combine(_sDestinationPath, itemInfo.Name);
                         err = cdAPI.CDGetImageData(hStream, ref StgMedium, _callback, 0, 3);
                         if(err != cdError.cdOK) {
@@ -1744,7 +1744,7 @@ namespace LorreNix.GetCanon {
                                 HandleError("CDGetSound", err);
                             else {
                                 // Transfer audio data to destination folder
-                                StgMedium.Type = 0;
+                                StgMedium.Type = cdType.cdMEMTYPE_FILE;
                                 // The sound clip takes the item's name with a .WAV extension, next
                                 // to the item. For example, IMG_0001.JPG gets IMG_0001.WAV.
                                 StgMedium.u.lpszFileName = Path.ChangeExtension(Path.Combine(_sDestinationPath, itemInfo.Name), ".WAV");
@@ -1763,10 +1763,9 @@ namespace LorreNix.GetCanon {
                         err = cdAPI.CDEnumImageItemPropertyReset(hItemEnum, ref hEnum);
 
                         // Exif orientation
-                        uint _uPropID = 0x08001800u;
                         uint _uType = 2;
                         uint _pData = 0;
-                        err = cdAPI.CDGetImageItemProperty(hItemEnum, _uPropID, ref _uType, ref _pData);
+                        err = cdAPI.CDGetImageItemProperty(hItemEnum, cdType.cdIMG_PROP_ROTATION_ANGLE, ref _uType, ref _pData);
 
                         if(_pData != 0 && chkRotate.Checked) {
                             // The rotated copy gets "_R" before the extension. For example,
@@ -1945,7 +1944,7 @@ namespace LorreNix.GetCanon {
                 lstDebug.Items.Add(ItemInfo.Name + " " + hItem);
 
                 // Image item
-                if(ItemInfo.Type == 2) {
+                if(ItemInfo.Type == cdType.cdITEM_TYPE_IMAGE_ITEM) {
                     // Only items of type 2 are deleted. Other entries seen during enumeration are
                     // left, which keeps folders on the card.
                     err = cdAPI.CDDeleteImage(hRoot, hItem);
@@ -1955,12 +1954,12 @@ namespace LorreNix.GetCanon {
 
                     if(err != cdError.cdOK) {
                         HandleError("CDDeleteImage", err);
-                        if(err == 0x0C000009u)
+                        if(err == cdError.cdPROTECTION_VIOLATION)
                             MessageBox.Show(lang.GetString(25), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning); //'Folder is locked. Close any open programs that might be using this folder.'
 
                         // This error code ends the deletion at once. Other errors are logged and
                         // the loop moves on to the next item.
-                        if(err == 0x60u) {
+                        if(err == cdError.cdINVALID_PARAMETER) {
                             btnConnect.Enabled = true;
                             btnTransfer.Enabled = true;
                             btnDeleteAll.Enabled = true;
