@@ -151,8 +151,6 @@ namespace LorreNix.GetCanon
 			{
 				sbError.Append("\n");
 				sbError.Append(ex2.ToString());
-
-				ex2 = ex2.InnerException;
 			}
 
 			// Localized texts replace the designer defaults; this must follow InitializeComponent,

@@ -1303,7 +1303,7 @@ namespace LorreNix.GetCanon {
             cdType.cdSourceInfo sourceInfo = new cdType.cdSourceInfo();
             // Only the first device's source info is kept, so Connect always opens device 0
             // whatever the combo box shows.
-            for(int devIndex = 0; devIndex < ((int)(UInt32)devCount); devIndex++) {
+            for(int devIndex = 0; devIndex < (int)devCount; devIndex++) {
                 err = cdAPI.CDEnumDeviceNext(hEnum, ref sourceInfo);
                 if(err == cdError.cdOK) {
                     if(devIndex == 0)
@@ -1604,7 +1604,7 @@ namespace LorreNix.GetCanon {
 
             // Return transfer status
             if(iTransferred >= 0) {
-                if(!bCancel && iTransferred >= 0)
+                if(!bCancel)
                     lblTransferStatus.Text = string.Format(lang.GetString(15), iTransferred.ToString()); //'Transferred ' + iTransferred.ToString() + ' images.';
                 else
                     lblTransferStatus.Text = lang.GetString(16); //'Transfer cancelled!';
@@ -1771,7 +1771,7 @@ namespace LorreNix.GetCanon {
                             // The rotated copy gets "_R" before the extension. For example,
                             // IMG_0001.JPG becomes IMG_0001_R.JPG, so it never overwrites its
                             // source.
-                            bool bRotated = RotateImage(Path.Combine(_sDestinationPath, itemInfo.Name), Path.Combine(_sDestinationPath, Path.GetFileNameWithoutExtension(itemInfo.Name) + "_R" + Path.GetExtension(itemInfo.Name)), (int)Convert.ToInt16(_pData));
+                            bool bRotated = RotateImage(Path.Combine(_sDestinationPath, itemInfo.Name), Path.Combine(_sDestinationPath, Path.GetFileNameWithoutExtension(itemInfo.Name) + "_R" + Path.GetExtension(itemInfo.Name)), Convert.ToInt16(_pData));
 
                             if(bRotated && chkDeleteOriginalAfterRotate.Checked) {
                                 // Delete un-rotated image
