@@ -1642,7 +1642,7 @@ namespace LorreNix.GetCanon {
             uint hItem = 0;
             uint hItemEnum = 0;
             uint hStream = 0;
-            int iknt = 1;
+            int iImage = 1;
 
             // history
             int iSkippedNum = 0;
@@ -1668,15 +1668,15 @@ namespace LorreNix.GetCanon {
                     return -2;
                 }
 
-                // The bar shows items already finished, so the current item (iknt) is not yet
+                // The bar shows items already finished, so the current item (iImage) is not yet
                 // counted. Its Maximum was set to the item count in Prepare.
-                pbTransfer.Value = (iknt - 1);
+                pbTransfer.Value = (iImage - 1);
                 // Below 100 items one format string is used, and from 100 up another, so the
                 // counter can be padded wider.
                 if(ImageNum < 100)
-                    lblTransferStatus.Text = string.Format(lang.GetString(18), iknt.ToString(), ImageNum.ToString()); //'Transferring image ' + iknt.ToString() + ' of ' + ImageNum.ToString() + '.';
+                    lblTransferStatus.Text = string.Format(lang.GetString(18), iImage.ToString(), ImageNum.ToString()); //'Transferring image ' + iImage.ToString() + ' of ' + ImageNum.ToString() + '.';
                 else
-                    lblTransferStatus.Text = string.Format(lang.GetString(19), iknt.ToString(), ImageNum.ToString()); //'Transferring image ' + FormatIZ(iknt.ToString(),3) + ' of ' + ImageNum.ToString() + '.';
+                    lblTransferStatus.Text = string.Format(lang.GetString(19), iImage.ToString(), ImageNum.ToString()); //'Transferring image ' + FormatIZ(iImage.ToString(),3) + ' of ' + ImageNum.ToString() + '.';
 
                 // Image item
                 if(itemInfo.Type == cdType.cdITEM_TYPE_IMAGE_ITEM) {
@@ -1764,14 +1764,14 @@ namespace LorreNix.GetCanon {
 
                         // Exif orientation
                         uint _uType = 2;
-                        uint _pData = 0;
-                        err = cdAPI.CDGetImageItemProperty(hItemEnum, cdType.cdIMG_PROP_ROTATION_ANGLE, ref _uType, ref _pData);
+                        uint _uRotationAngle = 0;
+                        err = cdAPI.CDGetImageItemProperty(hItemEnum, cdType.cdIMG_PROP_ROTATION_ANGLE, ref _uType, ref _uRotationAngle);
 
-                        if(_pData != 0 && chkRotate.Checked) {
+                        if(_uRotationAngle != 0 && chkRotate.Checked) {
                             // The rotated copy gets "_R" before the extension. For example,
                             // IMG_0001.JPG becomes IMG_0001_R.JPG, so it never overwrites its
                             // source.
-                            bool bRotated = RotateImage(Path.Combine(_sDestinationPath, itemInfo.Name), Path.Combine(_sDestinationPath, Path.GetFileNameWithoutExtension(itemInfo.Name) + "_R" + Path.GetExtension(itemInfo.Name)), Convert.ToInt16(_pData));
+                            bool bRotated = RotateImage(Path.Combine(_sDestinationPath, itemInfo.Name), Path.Combine(_sDestinationPath, Path.GetFileNameWithoutExtension(itemInfo.Name) + "_R" + Path.GetExtension(itemInfo.Name)), Convert.ToInt16(_uRotationAngle));
 
                             if(bRotated && chkDeleteOriginalAfterRotate.Checked) {
                                 // Delete un-rotated image
@@ -1786,7 +1786,7 @@ namespace LorreNix.GetCanon {
                             }
                         }
 
-                        lstDebug.Items.Add(_pData.ToString());
+                        lstDebug.Items.Add(_uRotationAngle.ToString());
 
                         err = cdAPI.CDEnumImageItemPropertyRelease(hEnum);
 
@@ -1806,11 +1806,11 @@ namespace LorreNix.GetCanon {
                     break;
                 }
 
-                iknt++;
+                iImage++;
             }
 
             // Transfer progress bar advance to 100%
-            pbTransfer.Value = (iknt - 1);
+            pbTransfer.Value = (iImage - 1);
             pbTransferImage.Value = 0;
 
             // Release enumeration
@@ -1821,7 +1821,7 @@ namespace LorreNix.GetCanon {
             }
 
             // History
-            return (iknt - 1 - iSkippedNum);
+            return (iImage - 1 - iSkippedNum);
         }
 
         // Search for DCIM folder on camera memory card
@@ -1900,7 +1900,7 @@ namespace LorreNix.GetCanon {
             uint hRoot = 0;
             uint hItem = 0;
             cdType.cdItemInfo ItemInfo = new cdType.cdItemInfo();
-            int iknt = 1;
+            int iImage = 1;
 
             bCancel = false;
 
@@ -1938,8 +1938,8 @@ namespace LorreNix.GetCanon {
                     return false;
                 }
 
-                pbDelete.Value = (iknt - 1);
-                lblDeleteStatus.Text = string.Format(lang.GetString(24), iknt.ToString(), ImageNum.ToString()); //'Deleting image ' + iknt.ToString() + ' of ' + ImageNum.ToString() + '.';
+                pbDelete.Value = (iImage - 1);
+                lblDeleteStatus.Text = string.Format(lang.GetString(24), iImage.ToString(), ImageNum.ToString()); //'Deleting image ' + iImage.ToString() + ' of ' + ImageNum.ToString() + '.';
 
                 lstDebug.Items.Add(ItemInfo.Name + " " + hItem);
 
@@ -1975,10 +1975,10 @@ namespace LorreNix.GetCanon {
                     break;
                 }
 
-                iknt++;
+                iImage++;
             }
 
-            pbDelete.Value = (iknt - 1);
+            pbDelete.Value = (iImage - 1);
 
             // Release enumeration
             err = cdAPI.CDEnumImageItemRelease(hEnumImage);
@@ -2198,11 +2198,11 @@ namespace LorreNix.GetCanon {
             _AboutForm.ShowDialog();
         }
 
-        private DateTime ConvertToDateTime(uint _uint) {
+        private DateTime ConvertToDateTime(uint _uTimeStamp) {
             // The timestamp counts seconds from this base of 1970-01-01 01:00:03. For example,
             // 3600 gives 1970-01-01 02:00:03.
             DateTime dt1970 = new DateTime(1970, 1, 1, 1, 0, 3, 0);
-            return dt1970.AddSeconds(_uint);
+            return dt1970.AddSeconds(_uTimeStamp);
         }
 
         #region Web update
