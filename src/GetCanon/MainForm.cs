@@ -91,7 +91,7 @@ namespace LorreNix.GetCanon {
 
             alHistory = LorreNix.GetCanon.History.LoadFromFile();
 
-            // Change form title
+            // Version in the status bar
             string sAssemblyVersion = "v" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString(2);
             this.statusBar.Panels[1].Text += " " + sAssemblyVersion;
 
